@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class LeftArrowEffect : MonoBehaviour
+{
+	// Use this for initialization
+	void Start ()
+	{
+		// Moves 0.2 right of the start position and back every 0.5 s, looping for the object's
+		// lifetime.
+		iTween.MoveTo (gameObject, iTween.Hash ("position", new Vector3 (gameObject.transform.position.x + 0.2f, gameObject.transform.position.y, 0), "easeType", iTween.EaseType.easeOutSine, "time", 0.5f, "loopType", iTween.LoopType.pingPong));
+		
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+}

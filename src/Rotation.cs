@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Rotation : MonoBehaviour
+{
+	
+	// Use this for initialization
+	void Start ()
+	{
+		gameObject.transform.Rotate (new Vector3 (0, 0, 5.0f));
+		// Spins toward -15000 degrees at 40 degrees per second, which keeps it turning for several
+		// minutes.
+		iTween.RotateTo (gameObject, iTween.Hash ("z", -15000f, "speed", 40f, "easeType", iTween.EaseType.linear));
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		
+	}
+}

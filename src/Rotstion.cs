@@ -1,0 +1,23 @@
+using UnityEngine;
+
+/// <summary>
+/// Rocks the object around z between -rotationvalue and +rotationvalue, e.g. 10 gives -10 to 10
+/// every time seconds.
+/// </summary>
+public class Rotstion : MonoBehaviour {
+	public float rotationvalue,time=0.5f;
+	void Start () {
+
+		// Starts at the negative end so the ping-pong swings symmetrically about the original
+		// angle.
+		float x = rotationvalue * -1f;
+		gameObject.transform.Rotate(new Vector3(0f, 0f, x));
+		iTween.RotateTo(gameObject, iTween.Hash("z", rotationvalue,"time",time,"looptype","pingpong","easetype",iTween.EaseType.linear));
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
