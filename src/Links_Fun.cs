@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 /// <summary>
 /// Holds the store, privacy and social page addresses for the chosen publisher account. Other
 /// scripts read these fields only after Start has filled them.

@@ -4,7 +4,7 @@ using UnityEngine;
 using DG.Tweening;
 /// <summary>
 /// Buttons are looked up by name on every call, so the scene must contain objects named rate, back,
-/// home, restart, close, fb and PauseBtn.
+/// home, restart, close, fb, PauseBtn and click, the press sound.
 /// </summary>
 public class Pause_Menu_New : MonoBehaviour
 {
@@ -97,6 +97,7 @@ public class Pause_Menu_New : MonoBehaviour
 	}
 	public void PressSound()
 	{
+		GameObject.Find("click").GetComponent<AudioSource>().Play();
 	}
 	IEnumerator w_rate()
 	{

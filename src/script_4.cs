@@ -32,7 +32,7 @@ public class script_4 : MonoBehaviour {
 		yield return new WaitForSeconds (1f);
 		// Only the flour bowl gets Drag here; the glass and spoon are made draggable only after
 		// the step before them ends, enforcing pour order.
-		GameObject.Find ("flour_bowl").AddComponent<Drag> ();
+		GameObject.Find ("flour_bowl").AddComponent<Drag> ().ActionUpEvent += flour_bowl;
 	}
 
 	public void flour_bowl()
@@ -60,7 +60,7 @@ public class script_4 : MonoBehaviour {
 		// Moves the bowl off-screen instead of destroying it.
 		iTween.MoveTo (GameObject.Find ("flour_bowl"), iTween.Hash ( "x", 10f,"y", 0.76f , "time", 0.5f, "easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds (0.5f);
-		GameObject.Find ("glass").AddComponent<Drag> ();
+		GameObject.Find ("glass").AddComponent<Drag> ().ActionUpEvent += glass;
 	}
 
 	public void glass()
@@ -85,7 +85,7 @@ public class script_4 : MonoBehaviour {
 		iTween.MoveTo (GameObject.Find ("glass"), iTween.Hash ( "x", 101f,"y", 0.46f, "time", 0.5f, "easetype", iTween.EaseType.linear));
 		yield return new WaitForSeconds (0.5f);
 		iTween.MoveTo (GameObject.Find ("spoon"), iTween.Hash ( "x", 3.46f, "time", 0.5f, "easetype", iTween.EaseType.linear));
-		GameObject.Find ("spoon").AddComponent<Drag> ();
+		GameObject.Find ("spoon").AddComponent<Drag> ().ActionMoveEvent += spoon_func;
 	}
 	/// <summary>
 	/// Each horizontal move of obj past threshold from lastPos fades mix_powder by 0.01 alpha; from
