@@ -77,10 +77,7 @@ public class LevelTests
 
         Click("next");
         Assert.True(Sparkles("p_btn_1"));
-        Host.Run(1.4);
-        Assert.Equal(2, Application.loadedLevel);
-        Host.Run(0.2);
-        Assert.Equal(3, Application.loadedLevel);
+        LoadsAfter(1.4, 3);
         Assert.Contains("Interstitial: ads", Console.ToString());
     }
 
@@ -142,10 +139,7 @@ public class LevelTests
 
         Click("next");
         Assert.True(Sparkles("next_particle"));
-        Host.Run(1.4);
-        Assert.Equal(3, Application.loadedLevel);
-        Host.Run(0.2);
-        Assert.Equal(4, Application.loadedLevel);
+        LoadsAfter(1.4, 4);
     }
 
     static void MixingScene()
@@ -308,9 +302,6 @@ public class LevelTests
 
         Click("next");
         Assert.True(Sparkles("TaskParticles") && Sounds("task1"));
-        Host.Run(1.4);
-        Assert.Equal(5, Application.loadedLevel);
-        Host.Run(0.2);
-        Assert.Equal(10, Application.loadedLevel);
+        LoadsAfter(1.4, 10);
     }
 }

@@ -77,10 +77,7 @@ public class MachineTests
         Near(1.95f, Pos("Next_Button").y);
 
         Click("Next_Button");
-        Host.Run(0.2);
-        Assert.Equal(12, Application.loadedLevel);
-        Host.Run(0.2);
-        Assert.Equal(8, Application.loadedLevel);
+        LoadsAfter(0.2, 8);
     }
 
     [Theory]

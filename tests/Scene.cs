@@ -75,6 +75,16 @@ static class Scene
         Host.Release();
     }
 
+    /// <summary>Runs that long with the level unchanged, then sees the level load within 0.2 s.</summary>
+    public static void LoadsAfter(double seconds, int level)
+    {
+        int before = Application.loadedLevel;
+        Host.Run(seconds);
+        Assert.Equal(before, Application.loadedLevel);
+        Host.Run(0.2);
+        Assert.Equal(level, Application.loadedLevel);
+    }
+
     public static void Near(float expected, float actual, float within = 0.01f)
     {
         Assert.True(Math.Abs(expected - actual) <= within, "expected " + expected + ", got " + actual);

@@ -55,10 +55,7 @@ public class SceneTests
         Near(1, Size("text2").x);
         Assert.True(Sounds("how are you jon") && !Sounds("i am fine tania"));
 
-        Host.Run(11.2);
-        Assert.Equal(1, Application.loadedLevel);
-        Host.Run(0.2);
-        Assert.Equal(2, Application.loadedLevel);
+        LoadsAfter(11.2, 2);
     }
 
     [Fact]
@@ -67,10 +64,7 @@ public class SceneTests
         Dialogue();
         Host.Step();
         GameObject.Find("scene_2").SendMessage("next");
-        Host.Run(1.4);
-        Assert.Equal(1, Application.loadedLevel);
-        Host.Run(0.2);
-        Assert.Equal(2, Application.loadedLevel);
+        LoadsAfter(1.4, 2);
     }
 
     [Fact]
@@ -122,10 +116,7 @@ public class SceneTests
         Host.Release();
         Host.Run(0.3);
         Near(10, Pos("spoon").x);
-        Host.Run(0.6);
-        Assert.Equal(6, Application.loadedLevel);
-        Host.Run(0.2);
-        Assert.Equal(4, Application.loadedLevel);
+        LoadsAfter(0.6, 4);
     }
 
     static string Effect(string blob)
