@@ -21,7 +21,10 @@ namespace UnityEngine
         public static T FindObjectOfType<T>() where T : Object
         {
             foreach (GameObject go in Host.objects)
-                if (go.activeInHierarchy && go.GetComponent<T>() != null) return go.GetComponent<T>();
+            {
+                T found = go.activeInHierarchy ? go.GetComponent<T>() : null;
+                if (found != null) return found;
+            }
             return null;
         }
 
@@ -37,8 +40,6 @@ namespace UnityEngine
             if (original is GameObject) return (T)(object)copy;
             return (T)(object)copy.components[source.components.IndexOf((Component)(object)original)];
         }
-
-        public override string ToString() { return name; }
     }
 
     public class GameObject : Object
