@@ -10,7 +10,7 @@ public class iTween : MonoBehaviour
 {
     public enum EaseType { linear, easeOutBounce, easeInElastic, easeOutElastic, easeOutSine }
 
-    public enum LoopType { none, pingPong }
+    public enum LoopType { pingPong }
 
     string kind;
     bool local, pingPong;
