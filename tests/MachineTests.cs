@@ -24,6 +24,18 @@ public class MachineTests
 
     static float Angle(string name) { return GameObject.Find(name).transform.eulerAngles.z; }
 
+    /// <summary>Machine_Button1 rocks now, and has stopped once that much more time has passed.</summary>
+    static void RocksThenStops(double stopsWithin)
+    {
+        float rocking = Angle("Machine_Button1");
+        Host.Step();
+        Assert.NotEqual(rocking, Angle("Machine_Button1"));
+        Host.Run(stopsWithin);
+        float still = Angle("Machine_Button1");
+        Host.Run(0.3);
+        Assert.Equal(still, Angle("Machine_Button1"));
+    }
+
     static void Bowl()
     {
         GameObject machine = Machine<Machine_Scene1>(12);
@@ -136,13 +148,7 @@ public class MachineTests
         Assert.False(Clickable("Machine_Button1"));
         Host.Run(0.5);
         Assert.True(Get<Rotstion>("Machine_Button1").enabled);
-        float rocking = Angle("Machine_Button1");
-        Host.Run(0.1);
-        Assert.NotEqual(rocking, Angle("Machine_Button1"));
-        Host.Run(1.4);
-        float still = Angle("Machine_Button1");
-        Host.Run(0.3);
-        Assert.Equal(still, Angle("Machine_Button1"));
+        RocksThenStops(1.4);
         Host.Run(2.3);
         Near(1, Size("Mixture").x);
         Host.Run(0.2);
@@ -223,14 +229,8 @@ public class MachineTests
         Assert.True(Clickable("Machine_Button1") && Get<Rotstion>("Machine_Button1").enabled);
         Host.Run(1.1);
         Assert.Equal(1, Size("Machine_Button1").x);
-        float rocking = Angle("Machine_Button1");
-        Host.Step();
-        Assert.NotEqual(rocking, Angle("Machine_Button1"));
-        Host.Run(0.5);
-        float still = Angle("Machine_Button1");
-        Host.Run(0.5);
-        Assert.Equal(still, Angle("Machine_Button1"));
-        Host.Run(2);
+        RocksThenStops(0.5);
+        Host.Run(2.2);
         Near(1, Size("Slime").x);
         Near(0, Size("Mixture").x);
         Assert.False(Sparkles("Rainbow_Particle"));
