@@ -216,9 +216,7 @@ public class Drag : MonoBehaviour
         if (Application.loadedLevel == 2)
             if (transform.name == "salt")
             {
-                // Unlike the other level 2 items, salt resumes its iTween on press instead of
-                // pausing it.
-                iTween.Resume(gameObject);
+                iTween.Pause(gameObject);
                 transform.GetComponent<Renderer>().sortingOrder = 12;
                 transform.gameObject.transform.localScale = new Vector2(1, 1);
                 GameObject.Find("indication_5").GetComponent<SpriteRenderer>().enabled = true;

@@ -44,14 +44,11 @@ public class scene_2 : MonoBehaviour
 		GameObject.Find ("i am fine tania").GetComponent<AudioSource> ().Play ();
 		iTween.ScaleTo (GameObject.Find ("text2"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInElastic));
 		yield return new WaitForSeconds (1.5f);
-		// btext2 is hidden by turning off its renderer rather than by scaling, and btext3 is
-		// shrunk instead; btext3 must exist in the scene.
-		GameObject.Find ("btext2").GetComponent<SpriteRenderer> ().enabled = (false);
 		GameObject.Find ("glips").GetComponent<BlinkEffect> ().enabled = (true);
 		GameObject.Find ("blips").GetComponent<BlinkEffect> ().enabled = (false);
 		iTween.ScaleTo (GameObject.Find ("text4"), iTween.Hash ("x", 1f, "y", 1f, "time", 0.5f, "easetype", iTween.EaseType.easeInElastic));
 		GameObject.Find ("come at my home").GetComponent<AudioSource> ().Play ();
-		iTween.ScaleTo (GameObject.Find ("btext3"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInElastic));
+		iTween.ScaleTo (GameObject.Find ("btext2"), iTween.Hash ("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.easeInElastic));
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("glips").GetComponent<BlinkEffect> ().enabled = (false);
 		GameObject.Find ("blips").GetComponent<BlinkEffect> ().enabled = (true);

@@ -84,8 +84,6 @@ public class script_12 : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("yellow").GetComponent <htk2dButton>().enabled = false;
 
-		// Yellow resets on its second tap, so only Jelly and Liquid are reached; the count never
-		// gets to 3.
 		if(yellow_count==1)
 		{
 			
@@ -97,7 +95,6 @@ public class script_12 : MonoBehaviour
 			
 			GameObject.Find("yellow").GetComponent <SpriteRenderer>().sprite = sprites[UnityEngine.Random.Range(0,sprites.Length)];			
 			GameObject.Find("yellow").AddComponent<_2dxFX_Liquid>();
-			yellow_count=0;
 			
 			
 		}
@@ -105,6 +102,7 @@ public class script_12 : MonoBehaviour
 		{
 			GameObject.Find("yellow").GetComponent <SpriteRenderer>().sprite = sprites[UnityEngine.Random.Range(0,sprites.Length)];			
 			GameObject.Find("yellow").AddComponent<_2dxFX_Heat>();
+			yellow_count=0;
 			
 		}
 		

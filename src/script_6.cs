@@ -296,8 +296,7 @@ public class script_6 : MonoBehaviour
         StartCoroutine(green_actionn());
     }
     /// <summary>
-    /// The same timing as blue_actionn, applied to green4. The shine effect here is played on
-    /// shine_particle1, not on shine_particle.
+    /// The same timing as blue_actionn, applied to green4.
     /// </summary>
     IEnumerator green_actionn()
     {
@@ -315,7 +314,7 @@ public class script_6 : MonoBehaviour
         iTween.RotateTo(GameObject.Find("green4"), iTween.Hash("z", 0f, "time", 0.5f, "islocal", true, "easetype", iTween.EaseType.linear));
         yield return new WaitForSeconds(1f);
         iTween.MoveTo(GameObject.Find("green4"), iTween.Hash("x", -10f, "y", -5.192f, "time", 0.3f, "islocal", true, "easetype", iTween.EaseType.linear));
-        GameObject.Find("shine_particle1").GetComponent<ParticleSystem>().Play();
+        GameObject.Find("shine_particle").GetComponent<ParticleSystem>().Play();
         GameObject.Find("task1").GetComponent<AudioSource>().Play();
         yield return new WaitForSeconds(1f);
         iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y", 0.19f, "time", 1, "easetype", iTween.EaseType.easeOutBounce));

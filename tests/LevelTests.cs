@@ -64,6 +64,8 @@ public class LevelTests
 
         Host.Press(Pos("salt"));
         Assert.Equal(12, Get<Renderer>("salt").sortingOrder);
+        Host.Run(0.3);
+        Assert.Equal(1, Size("salt").x);
         Host.Release();
         foreach (string name in ingredients.Skip(1))
         {

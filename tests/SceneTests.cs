@@ -15,7 +15,7 @@ public class SceneTests
             Add<SpriteRenderer>(speaker);
             GameObject.Find(speaker).AddComponent<BlinkEffect>().enabled = false;
         }
-        foreach (string text in new[] { "text1", "btext1", "text2", "btext2", "btext3", "text4", "btext4", "text5", "btext5", "text6" })
+        foreach (string text in new[] { "text1", "btext1", "text2", "btext2", "text4", "btext4", "text5", "btext5", "text6" })
             Add<SpriteRenderer>(text).transform.localScale = new Vector3();
         Many<AudioSource>(voices);
         Add<scene_2>("scene_2");
@@ -54,8 +54,13 @@ public class SceneTests
         Assert.True(Get<BlinkEffect>("glips").enabled);
         Near(1, Size("text2").x);
         Assert.True(Sounds("how are you jon") && !Sounds("i am fine tania"));
+        Host.Run(1.5);
+        Near(1, Size("btext2").x);
+        Host.Run(1.5);
+        Near(0, Size("btext2").x);
+        Near(1, Size("text4").x);
 
-        LoadsAfter(11.2, 2);
+        LoadsAfter(8.2, 2);
     }
 
     [Fact]
@@ -142,7 +147,7 @@ public class SceneTests
         string[][] effects =
         {
             new[] { "Liquid", "Heat", "Jelly", "Liquid" },
-            new[] { "Jelly", "Liquid", "Jelly", "Liquid" },
+            new[] { "Jelly", "Liquid", "Heat", "Jelly" },
             new[] { "Jelly", "Heat", "Liquid", "Jelly" },
             new[] { "Jelly", "Heat", "Liquid", "Jelly" },
         };
