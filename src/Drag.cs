@@ -58,7 +58,9 @@ public class Drag : MonoBehaviour
         if (Application.loadedLevel == 11 && transform.name == "slime")
         {
             // Resume undoes the Pause that scale_control left on this object. Without it the new
-            // tweens would stay frozen.
+            // tweens would stay frozen. A scale_control still waiting is stopped so its Pause
+            // cannot freeze them either.
+            StopAllCoroutines();
             iTween.Resume(gameObject);
 
             if (!scene13_flag)
@@ -738,7 +740,7 @@ public class Drag : MonoBehaviour
                 scene13_flag = false;
             }
 
-            // This starts a new coroutine on every release. Rapid taps can leave several running.
+            // This starts a new coroutine on every release; the next press stops it.
             StartCoroutine(scale_control());
 
         }

@@ -35,21 +35,22 @@ public class Machine_Scene_2 : MonoBehaviour {
 		iTween.MoveTo(GameObject.Find("Color_Bar"),iTween.Hash("x",-0.3f,"y",2.502005f));
 	}
 	/// <summary>
-	/// All five color buttons are disabled after the first tap, so only one color is ever played
+	/// All five color buttons are disabled at the first tap, so only one color is ever played
 	/// per visit.
 	/// </summary>
 	IEnumerator color_btn()
 	{
-		yield return new WaitForSeconds (0.3f);
+		// Depends on GetName.clickedCardName being set by an OnMouseDown earlier; it is read at the
+		// tap, and the particle object must be named that name plus "_Particle".
+		string clicked = GetName.clickedCardName;
 		for(int i=1;i<5+1;i++)
 		GameObject.Find ("Color"+i).GetComponent<tk2dButton> ().enabled = false;
+		yield return new WaitForSeconds (0.3f);
 		
 		print (GetName.clickedCardName);
-		// Depends on GetName.clickedCardName being set by an OnMouseDown earlier; the particle
-		// object must be named that name plus "_Particle".
-		GameObject.Find (GetName.clickedCardName+"_Particle").GetComponent <ParticleSystem>().Play ();
+		GameObject.Find (clicked+"_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
-		GameObject.Find (GetName.clickedCardName+"_Particle").GetComponent <ParticleSystem>().Stop ();
+		GameObject.Find (clicked+"_Particle").GetComponent <ParticleSystem>().Stop ();
 		yield return new WaitForSeconds (0.5f);
 		Scalebuttoneffect(GameObject.Find("Machine_Button1"));
 		GameObject.Find("Machine_Button1").GetComponent<tk2dButton>().enabled = true;

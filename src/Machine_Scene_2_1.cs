@@ -42,10 +42,9 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 	}
 	IEnumerator color_btn1()
 	{
-		yield return new WaitForSeconds (0.3f);
-		// Each button is disabled before its own increment, so a given color cannot be counted
-		// twice.
+		// Each button is disabled at its tap, so a given color cannot be counted twice.
 		GameObject.Find ("Color1").GetComponent<tk2dButton> ().enabled = false;
+		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color1_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color1_Particle").GetComponent <ParticleSystem>().Stop ();
@@ -53,8 +52,8 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 	}
 	IEnumerator color_btn2()
 	{
-		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color2").GetComponent<tk2dButton> ().enabled = false;
+		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color2_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color2_Particle").GetComponent <ParticleSystem>().Stop ();
@@ -62,8 +61,8 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 	}
 	IEnumerator color_btn3()
 	{
-		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color3").GetComponent<tk2dButton> ().enabled = false;
+		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color3_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color3_Particle").GetComponent <ParticleSystem>().Stop ();
@@ -71,8 +70,8 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 	}
 	IEnumerator color_btn4()
 	{
-		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color4").GetComponent<tk2dButton> ().enabled = false;
+		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color4_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color4_Particle").GetComponent <ParticleSystem>().Stop ();
@@ -80,8 +79,8 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 	}
 	IEnumerator color_btn5()
 	{
-		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color5").GetComponent<tk2dButton> ().enabled = false;
+		yield return new WaitForSeconds (0.3f);
 		GameObject.Find ("Color5_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color5_Particle").GetComponent <ParticleSystem>().Stop ();

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Rocks the object around z between -rotationvalue and +rotationvalue, e.g. 10 gives -10 to 10
-/// every time seconds.
+/// Rocks the object around z between -rotationvalue and +rotationvalue about its starting angle,
+/// e.g. 10 gives -10 to 10 from upright every time seconds.
 /// </summary>
 public class Rotstion : MonoBehaviour {
 	public float rotationvalue,time=0.5f;
@@ -12,7 +12,7 @@ public class Rotstion : MonoBehaviour {
 		// angle.
 		float x = rotationvalue * -1f;
 		gameObject.transform.Rotate(new Vector3(0f, 0f, x));
-		iTween.RotateTo(gameObject, iTween.Hash("z", rotationvalue,"time",time,"looptype","pingpong","easetype",iTween.EaseType.linear));
+		iTween.RotateTo(gameObject, iTween.Hash("z", gameObject.transform.eulerAngles.z + 2f * rotationvalue,"time",time,"looptype","pingpong","easetype",iTween.EaseType.linear));
 		
 	}
 	

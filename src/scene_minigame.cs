@@ -67,11 +67,11 @@ public class scene_minigame : MonoBehaviour
 		// This object becomes the current target.
 		collectorstones [index_prefab].SetActive (true);
 
-		yield return new WaitForSeconds (0.1f);
-
-		// Clears the flag after 0.1 s so Update does not start another swap on every frame in
-		// between.
+		// Clears the flag at once so Update does not start another swap on the frames of the
+		// 0.1 s wait.
 		random_flag = false;
+
+		yield return new WaitForSeconds (0.1f);
 
 	}
 	

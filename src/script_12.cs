@@ -39,11 +39,10 @@ public class script_12 : MonoBehaviour
 	}
 	IEnumerator  blue_ ()
 	{
-		// The count goes up before the 0.1 second wait, so a second tap in that window is counted
-		// too and can skip a step in the cycle.
+		// The button is disabled at the tap, so a second tap in the 0.1 second wait is not counted.
 		blue_count ++ ;
-		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("blue").GetComponent <htk2dButton>().enabled = false;
+		yield return new WaitForSeconds(0.1f);
 
 		// Blue resets on its third tap; every tap adds another effect component, so they stack
 		// over repeated cycles.
@@ -81,8 +80,8 @@ public class script_12 : MonoBehaviour
 	IEnumerator  yellow_ ()
 	{
 		yellow_count ++ ;
-		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("yellow").GetComponent <htk2dButton>().enabled = false;
+		yield return new WaitForSeconds(0.1f);
 
 		if(yellow_count==1)
 		{
@@ -117,8 +116,8 @@ public class script_12 : MonoBehaviour
 	IEnumerator  green_ ()
 	{
 		green_count ++ ;
-		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("green").GetComponent <htk2dButton>().enabled = false;
+		yield return new WaitForSeconds(0.1f);
 		// Green resets on its third tap with Liquid; the branch order differs from blue but the
 		// step numbers are what decide.
 		if(green_count==1)
@@ -153,8 +152,8 @@ public class script_12 : MonoBehaviour
 	IEnumerator  jamn_ ()
 	{
 		jamn_count ++ ;
-		yield return new WaitForSeconds(0.1f);
 		GameObject.Find("jamn").GetComponent <htk2dButton>().enabled = false;
+		yield return new WaitForSeconds(0.1f);
 
 		// Jamn follows the same cycle as green: Jelly, Heat, then Liquid with a reset.
 		if(jamn_count==1)

@@ -408,17 +408,17 @@ public class script_6 : MonoBehaviour
     void blue_slim()
     {
         slim1_counter++;
-        StartCoroutine(blue_slimm());
+        StartCoroutine(blue_slimm(slim1_counter));
         GameObject.Find("click").GetComponent<AudioSource>().Play();
 
     
     }
     /// <summary>
-    /// Seven-stage mix. The counter is read after the 0.1 second wait, so its value is whatever it
-    /// holds at that moment, not the value at the moment of the tap. Only a count of exactly 1 to 7
-    /// changes anything. Counts of 8 and above fall through every branch and do nothing.
+    /// Seven-stage mix. The count is passed in at the tap, so each tap plays its own stage even when
+    /// taps come faster than the 0.1 second wait. Only a count of exactly 1 to 7 changes anything.
+    /// Counts of 8 and above fall through every branch and do nothing.
     /// </summary>
-    IEnumerator blue_slimm()
+    IEnumerator blue_slimm(int slim1_counter)
     {
         yield return new WaitForSeconds(.1f);
         // First tap: show the stage 1 mesh and shrink slime_assests to 0 over 0.01 seconds. This
@@ -492,13 +492,13 @@ public class script_6 : MonoBehaviour
     void yellow_slim()
     {
         slim2_counter++;
-        StartCoroutine(yellow_slimm());
+        StartCoroutine(yellow_slimm(slim2_counter));
         GameObject.Find("click").GetComponent<AudioSource>().Play(); 
     }
     /// <summary>
     /// The same seven-stage walk as blue_slimm, using slim2_counter and the yellow meshes.
     /// </summary>
-    IEnumerator yellow_slimm()
+    IEnumerator yellow_slimm(int slim2_counter)
     {
         yield return new WaitForSeconds(.1f);
         if (slim2_counter == 1)
@@ -566,13 +566,13 @@ public class script_6 : MonoBehaviour
     void pink_slim()
     {
         slim3_counter++;
-        StartCoroutine(pink_slimm());
+        StartCoroutine(pink_slimm(slim3_counter));
         GameObject.Find("click").GetComponent<AudioSource>().Play(); 
     }
     /// <summary>
     /// The same seven-stage walk as blue_slimm, using slim3_counter and the pink meshes.
     /// </summary>
-    IEnumerator pink_slimm()
+    IEnumerator pink_slimm(int slim3_counter)
     {
         yield return new WaitForSeconds(.1f); 
         if (slim3_counter == 1)
@@ -641,13 +641,13 @@ public class script_6 : MonoBehaviour
     void green_slim()
     {
         slim4_counter++;
-        StartCoroutine(green_slimm());
+        StartCoroutine(green_slimm(slim4_counter));
         GameObject.Find("click").GetComponent<AudioSource>().Play(); 
     }
     /// <summary>
     /// The same seven-stage walk as blue_slimm, using slim4_counter and the green meshes.
     /// </summary>
-    IEnumerator green_slimm()
+    IEnumerator green_slimm(int slim4_counter)
     {
         yield return new WaitForSeconds(.1f);
         if (slim4_counter == 1)
@@ -716,13 +716,13 @@ public class script_6 : MonoBehaviour
     void jamn_slim()
     {
         slim5_counter++;
-        StartCoroutine(jamn_slimm());
+        StartCoroutine(jamn_slimm(slim5_counter));
         GameObject.Find("click").GetComponent<AudioSource>().Play(); 
     }
     /// <summary>
     /// The same seven-stage walk as blue_slimm, using slim5_counter and the jamn meshes.
     /// </summary>
-    IEnumerator jamn_slimm()
+    IEnumerator jamn_slimm(int slim5_counter)
     {
         yield return new WaitForSeconds(.1f);
         if (slim5_counter == 1)
@@ -791,13 +791,13 @@ public class script_6 : MonoBehaviour
     void red_slim()
     {
         slim6_counter++;
-        StartCoroutine(red_slimm());
+        StartCoroutine(red_slimm(slim6_counter));
         GameObject.Find("click").GetComponent<AudioSource>().Play(); 
     }
     /// <summary>
     /// The same seven-stage walk as blue_slimm, using slim6_counter and the red meshes.
     /// </summary>
-    IEnumerator red_slimm()
+    IEnumerator red_slimm(int slim6_counter)
     {
         yield return new WaitForSeconds(.1f);
         if (slim6_counter == 1)

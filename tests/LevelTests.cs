@@ -288,6 +288,7 @@ public class LevelTests
         for (int tap = 1; tap <= 7; tap++)
         {
             Click("blue_slim1");
+            if (tap == 7) Click("blue_slim1");
             Host.Run(0.2);
             for (int i = 1; i <= 7; i++) Assert.Equal(i == tap, Shown("blue_slim" + i));
         }

@@ -178,6 +178,7 @@ public class MachineTests
         Mixing(machine);
 
         Host.Run(0.1);
+        Click("Color1");
         for (int i = 1; i <= 4; i++) Click("Color" + i);
         Host.Run(0.4);
         Assert.False(Clickable("Color1"));

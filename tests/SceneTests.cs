@@ -156,7 +156,11 @@ public class SceneTests
         Near(-0.03f, Pos("text").y);
         for (int tap = 0; tap < 4; tap++)
         {
-            foreach (string blob in blobs) Click(blob);
+            foreach (string blob in blobs)
+            {
+                Click(blob);
+                if (tap == 2) Click(blob);
+            }
             Host.Run(0.2);
             for (int i = 0; i < blobs.Length; i++)
             {

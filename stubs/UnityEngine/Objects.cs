@@ -131,6 +131,7 @@ namespace UnityEngine
         internal bool started;
 
         public Coroutine StartCoroutine(IEnumerator routine) { return Host.StartCoroutine(this, routine); }
+        public void StopAllCoroutines() { Host.routines.RemoveAll(r => r.owner == this); }
 
         public static void print(object message) { Debug.Log(message); }
     }
