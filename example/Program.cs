@@ -33,7 +33,7 @@ static class Program
         foreach (string name in new[] { "shine_particle", "TaskParticles", "p_btn_1" }) Make(name, 0, 0).AddComponent<ParticleSystem>();
         GameObject next = Make("next", 0, 5);
         next.AddComponent<BoxCollider2D>();
-        htk2dButton button = next.AddComponent<htk2dButton>();
+        tk2dButton button = next.AddComponent<tk2dButton>();
         button.targetObject = scene;
         button.messageName = "next";
         button.enabled = false;

@@ -99,7 +99,7 @@ public class scene_2 : MonoBehaviour
 		yield return new WaitForSeconds (0.5f);
 		iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("y", 1.6f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce));
 		yield return new WaitForSeconds (0.5f);
-		GameObject.Find ("next").GetComponent<htk2dButton> ().enabled = (true);
+		GameObject.Find ("next").GetComponent<tk2dButton> ().enabled = (true);
 		GameObject.Find ("TaskParticles").GetComponent<ParticleSystem> ().Play ();
 	}
 	

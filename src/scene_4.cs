@@ -72,7 +72,7 @@ public class scene_4 : MonoBehaviour
 		// The button drops to y = 1.8 and is clickable only after half its 1 s bounce.
 		iTween.MoveTo (GameObject.Find ("next"), iTween.Hash ("y", 1.8f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce));
 		yield return new WaitForSeconds (0.5f);
-		GameObject.Find ("next").GetComponent<htk2dButton> ().enabled = (true);
+		GameObject.Find ("next").GetComponent<tk2dButton> ().enabled = (true);
 		GameObject.Find ("TaskParticles").GetComponent<ParticleSystem> ().Play ();
 	}
 	

@@ -41,7 +41,7 @@ public class script_12 : MonoBehaviour
 	{
 		// The button is disabled at the tap, so a second tap in the 0.1 second wait is not counted.
 		blue_count ++ ;
-		GameObject.Find("blue").GetComponent <htk2dButton>().enabled = false;
+		GameObject.Find("blue").GetComponent <tk2dButton>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 
 		// Blue resets on its third tap; every tap adds another effect component, so they stack
@@ -69,7 +69,7 @@ public class script_12 : MonoBehaviour
 		
 		// The button stays disabled for three seconds so the effect can play before the next tap.
 		yield return new WaitForSeconds(3);
-		GameObject.Find("blue").GetComponent <htk2dButton>().enabled = true;
+		GameObject.Find("blue").GetComponent <tk2dButton>().enabled = true;
 	}
 	
 	
@@ -80,7 +80,7 @@ public class script_12 : MonoBehaviour
 	IEnumerator  yellow_ ()
 	{
 		yellow_count ++ ;
-		GameObject.Find("yellow").GetComponent <htk2dButton>().enabled = false;
+		GameObject.Find("yellow").GetComponent <tk2dButton>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 
 		if(yellow_count==1)
@@ -106,7 +106,7 @@ public class script_12 : MonoBehaviour
 		}
 		
 		yield return new WaitForSeconds(3);
-		GameObject.Find("yellow").GetComponent <htk2dButton>().enabled = true;
+		GameObject.Find("yellow").GetComponent <tk2dButton>().enabled = true;
 	}
 	
 	private void  green ()
@@ -116,7 +116,7 @@ public class script_12 : MonoBehaviour
 	IEnumerator  green_ ()
 	{
 		green_count ++ ;
-		GameObject.Find("green").GetComponent <htk2dButton>().enabled = false;
+		GameObject.Find("green").GetComponent <tk2dButton>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 		// Green resets on its third tap with Liquid; the branch order differs from blue but the
 		// step numbers are what decide.
@@ -142,7 +142,7 @@ public class script_12 : MonoBehaviour
 		}
 		
 		yield return new WaitForSeconds(3);
-		GameObject.Find("green").GetComponent <htk2dButton>().enabled = true;
+		GameObject.Find("green").GetComponent <tk2dButton>().enabled = true;
 	}
 	
 	private void  jamn ()
@@ -152,7 +152,7 @@ public class script_12 : MonoBehaviour
 	IEnumerator  jamn_ ()
 	{
 		jamn_count ++ ;
-		GameObject.Find("jamn").GetComponent <htk2dButton>().enabled = false;
+		GameObject.Find("jamn").GetComponent <tk2dButton>().enabled = false;
 		yield return new WaitForSeconds(0.1f);
 
 		// Jamn follows the same cycle as green: Jelly, Heat, then Liquid with a reset.
@@ -178,7 +178,7 @@ public class script_12 : MonoBehaviour
 		}
 		
 		yield return new WaitForSeconds(3);
-		GameObject.Find("jamn").GetComponent <htk2dButton>().enabled = true;
+		GameObject.Find("jamn").GetComponent <tk2dButton>().enabled = true;
 	}
 	
 	

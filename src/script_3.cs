@@ -113,7 +113,7 @@ public class script_3 : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 		// The button is enabled only after its slide-in has started, so it cannot be tapped while
 		// still off screen.
-		GameObject.Find("next").GetComponent <htk2dButton>().enabled = true;
+		GameObject.Find("next").GetComponent <tk2dButton>().enabled = true;
 		GameObject.Find("TaskParticles").GetComponent <ParticleSystem>().Play();
 	}
 	private void  next ()

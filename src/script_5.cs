@@ -147,7 +147,7 @@ public class script_5 : MonoBehaviour
 		// islocal is set, so 2.8 is relative to the button's parent.
 		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("y",2.8f,"time",1f,"islocal",true,"easetype",iTween.EaseType.easeOutBounce));
 		yield return new WaitForSeconds(0.5f);
-		GameObject.Find("next").GetComponent <htk2dButton>().enabled = true;
+		GameObject.Find("next").GetComponent <tk2dButton>().enabled = true;
 	}
 	private void  next ()
 	{

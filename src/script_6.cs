@@ -24,7 +24,7 @@ public class script_6 : MonoBehaviour
     {
         // Blue's tap button starts disabled and is only turned back on at the end of blue_actionn.
         // This stops taps from counting before the pour has finished.
-        GameObject.Find("blue_slim1").GetComponent<htk2dButton>().enabled = false;
+        GameObject.Find("blue_slim1").GetComponent<tk2dButton>().enabled = false;
 	
 	}
 	
@@ -211,7 +211,7 @@ public class script_6 : MonoBehaviour
 		iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y",-5.7f,"time",1, "easetype", iTween.EaseType.easeOutBounce));
         // Enabling tapping comes last, so the mixing taps cannot start until the whole pour has
         // played.
-        GameObject.Find("blue_slim1").GetComponent<htk2dButton>().enabled = true;
+        GameObject.Find("blue_slim1").GetComponent<tk2dButton>().enabled = true;
 
         
     }
@@ -250,7 +250,7 @@ public class script_6 : MonoBehaviour
 		yield return new WaitForSeconds(3f);
 		iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y", -5.7f, "time", 1, "easetype", iTween.EaseType.easeOutBounce));
         // Enable yellow tapping only after the pour has finished.
-        GameObject.Find("yellow_slim1").GetComponent<htk2dButton>().enabled = true;
+        GameObject.Find("yellow_slim1").GetComponent<tk2dButton>().enabled = true;
     }
     /// <summary>
     /// Starts the pour for the pink jar.
@@ -285,7 +285,7 @@ public class script_6 : MonoBehaviour
 		yield return new WaitForSeconds(3f);
 		iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y", -5.7f, "time", 1, "easetype", iTween.EaseType.easeOutBounce));
         // Enable pink tapping only after the pour has finished.
-        GameObject.Find("pink_slim1").GetComponent<htk2dButton>().enabled = true;
+        GameObject.Find("pink_slim1").GetComponent<tk2dButton>().enabled = true;
     }
 
     /// <summary>
@@ -321,7 +321,7 @@ public class script_6 : MonoBehaviour
 		yield return new WaitForSeconds(3f);
 		iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y", -5.7f, "time", 1, "easetype", iTween.EaseType.easeOutBounce));
         // Enable green tapping only after the pour has finished.
-        GameObject.Find("green_slim1").GetComponent<htk2dButton>().enabled = true;
+        GameObject.Find("green_slim1").GetComponent<tk2dButton>().enabled = true;
     }
 
     /// <summary>
@@ -357,7 +357,7 @@ public class script_6 : MonoBehaviour
 		yield return new WaitForSeconds(3f);
 		iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y", -5.7f, "time", 1, "easetype", iTween.EaseType.easeOutBounce));
         // Enable jamn tapping only after the pour has finished.
-        GameObject.Find("jamn_slim1").GetComponent<htk2dButton>().enabled = true;
+        GameObject.Find("jamn_slim1").GetComponent<tk2dButton>().enabled = true;
     }
 
     /// <summary>
@@ -393,7 +393,7 @@ public class script_6 : MonoBehaviour
 		yield return new WaitForSeconds(3f);
 		iTween.MoveTo(GameObject.Find("text"), iTween.Hash("y", -5.7f, "time", 1, "easetype", iTween.EaseType.easeOutBounce));
         // Enable red tapping only after the pour has finished.
-        GameObject.Find("red_slim1").GetComponent<htk2dButton>().enabled = true;
+        GameObject.Find("red_slim1").GetComponent<tk2dButton>().enabled = true;
     }
 
 
@@ -475,7 +475,7 @@ public class script_6 : MonoBehaviour
             GameObject.Find("tab_particle").GetComponent<ParticleSystem>().Play();
             GameObject.Find("blue_slim6").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("blue_slim7").GetComponent<MeshRenderer>().enabled = true;
-            GameObject.Find("blue_slim1").GetComponent<htk2dButton>().enabled = false;
+            GameObject.Find("blue_slim1").GetComponent<tk2dButton>().enabled = false;
 
             Debug.Log("success");
             GameObject.Find("shine_particle").GetComponent<ParticleSystem>().Play();
@@ -550,7 +550,7 @@ public class script_6 : MonoBehaviour
             GameObject.Find("tab_particle").GetComponent<ParticleSystem>().Play();
             GameObject.Find("yellow_slim6").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("yellow_slim7").GetComponent<MeshRenderer>().enabled = true;
-            GameObject.Find("yellow_slim1").GetComponent<htk2dButton>().enabled = false;
+            GameObject.Find("yellow_slim1").GetComponent<tk2dButton>().enabled = false;
 
             Debug.Log("success");
             GameObject.Find("shine_particle").GetComponent<ParticleSystem>().Play();
@@ -624,7 +624,7 @@ public class script_6 : MonoBehaviour
             GameObject.Find("tab_particle").GetComponent<ParticleSystem>().Play();
             GameObject.Find("pink_slim6").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("pink_slim7").GetComponent<MeshRenderer>().enabled = true;
-            GameObject.Find("pink_slim1").GetComponent<htk2dButton>().enabled = false;
+            GameObject.Find("pink_slim1").GetComponent<tk2dButton>().enabled = false;
 
             Debug.Log("success");
             GameObject.Find("shine_particle").GetComponent<ParticleSystem>().Play();
@@ -699,7 +699,7 @@ public class script_6 : MonoBehaviour
             GameObject.Find("tab_particle").GetComponent<ParticleSystem>().Play();
             GameObject.Find("green_slim6").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("green_slim7").GetComponent<MeshRenderer>().enabled = true;
-            GameObject.Find("green_slim1").GetComponent<htk2dButton>().enabled = false;
+            GameObject.Find("green_slim1").GetComponent<tk2dButton>().enabled = false;
 
             Debug.Log("success");
             GameObject.Find("shine_particle").GetComponent<ParticleSystem>().Play();
@@ -774,7 +774,7 @@ public class script_6 : MonoBehaviour
             GameObject.Find("tab_particle").GetComponent<ParticleSystem>().Play();
             GameObject.Find("jamn_slim6").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("jamn_slim7").GetComponent<MeshRenderer>().enabled = true;
-            GameObject.Find("jamn_slim1").GetComponent<htk2dButton>().enabled = false;
+            GameObject.Find("jamn_slim1").GetComponent<tk2dButton>().enabled = false;
 
             Debug.Log("success");
             GameObject.Find("shine_particle").GetComponent<ParticleSystem>().Play();
@@ -849,7 +849,7 @@ public class script_6 : MonoBehaviour
             GameObject.Find("tab_particle").GetComponent<ParticleSystem>().Play();
             GameObject.Find("red_slim6").GetComponent<MeshRenderer>().enabled = false;
             GameObject.Find("red_slim7").GetComponent<MeshRenderer>().enabled = true;
-            GameObject.Find("red_slim1").GetComponent<htk2dButton>().enabled = false;
+            GameObject.Find("red_slim1").GetComponent<tk2dButton>().enabled = false;
 
             Debug.Log("success");
             GameObject.Find("shine_particle").GetComponent<ParticleSystem>().Play();
@@ -869,7 +869,7 @@ public class script_6 : MonoBehaviour
 			yield return new WaitForSeconds(.5f);
         iTween.MoveTo(GameObject.Find("next"), iTween.Hash("y", 1.6f,"time",1f, "easetype",iTween.EaseType.easeOutBounce));
 			yield return new WaitForSeconds(.5f);
-		GameObject.Find ("next").GetComponent<htk2dButton> ().enabled = true;
+		GameObject.Find ("next").GetComponent<tk2dButton> ().enabled = true;
 
     
     }

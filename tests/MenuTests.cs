@@ -18,7 +18,7 @@ public class MenuTests
             GameObject child = Make(name, 5, 4);
             child.transform.parent = pause.transform;
             child.AddComponent<BoxCollider>().enabled = false;
-            tk2dButton button = child.AddComponent<htk2dButton>();
+            tk2dButton button = child.AddComponent<tk2dButton>();
             button.targetObject = menu.gameObject;
             button.messageName = name == "fb" ? "facebook" : name;
         }

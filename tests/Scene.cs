@@ -46,7 +46,7 @@ static class Scene
     {
         GameObject go = Make(name, x, y);
         go.AddComponent<BoxCollider2D>();
-        htk2dButton button = go.AddComponent<htk2dButton>();
+        tk2dButton button = go.AddComponent<tk2dButton>();
         button.targetObject = target;
         button.messageName = message;
         button.enabled = enabled;
