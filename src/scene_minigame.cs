@@ -9,7 +9,7 @@ public class scene_minigame : MonoBehaviour
 
 	private int score;
 
-	public GameObject curreent;
+	public GameObject current;
 	public GameObject[] collectorstones;
 
 	public int index_prefab;
@@ -62,7 +62,7 @@ public class scene_minigame : MonoBehaviour
 		collectorstones [index_prefab].SetActive (false);
 
 		index_prefab = Random.Range (0, collectorstones.Length);
-		curreent = collectorstones [index_prefab];
+		current = collectorstones [index_prefab];
 
 		// This object becomes the current target.
 		collectorstones [index_prefab].SetActive (true);

@@ -17,10 +17,10 @@ public class trigdetect : MonoBehaviour {
 	void OnTriggerEnter2D (Collider2D other){
 
 		Debug.Log (other.gameObject.GetComponent <SpriteRenderer>().sprite .name );
-		Debug.Log (FindObjectOfType  <scene_minigame >().curreent.GetComponent <SpriteRenderer>().sprite .name );
+		Debug.Log (FindObjectOfType  <scene_minigame >().current.GetComponent <SpriteRenderer>().sprite .name );
 		// The sprite name is still read after the object is deactivated.
 		other.gameObject.SetActive (false);
-		if (other.gameObject.GetComponent <SpriteRenderer>().sprite .name == FindObjectOfType  <scene_minigame >().curreent.GetComponent<SpriteRenderer>().sprite .name  ){
+		if (other.gameObject.GetComponent <SpriteRenderer>().sprite .name == FindObjectOfType  <scene_minigame >().current.GetComponent<SpriteRenderer>().sprite .name  ){
 			
 			GameObject.Find("accept_sound").GetComponent <AudioSource>().Play ();
 			FindObjectOfType  <scene_minigame >().random_flag = true;

@@ -46,7 +46,7 @@ public class MinigameTests
 
     static string Target(scene_minigame game)
     {
-        return game.curreent.GetComponent<SpriteRenderer>().sprite.name;
+        return game.current.GetComponent<SpriteRenderer>().sprite.name;
     }
 
     [Fact]
@@ -55,7 +55,7 @@ public class MinigameTests
         scene_minigame game = Minigame();
         Host.Step();
         Assert.Equal(1, game.collectorstones.Count(stone => stone.activeSelf));
-        Assert.True(game.curreent.activeSelf);
+        Assert.True(game.current.activeSelf);
         Host.Run(1);
         Near(1, Size("text").x);
         Near(-8, GameObject.Find("pin1").transform.eulerAngles.z, 0.1f);
