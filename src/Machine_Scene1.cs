@@ -14,8 +14,8 @@ public class Machine_Scene1 : MonoBehaviour
 		yield return new WaitForSeconds (0.5f);
 		iTween.MoveTo (GameObject.Find ("Bowl1"), iTween.Hash ("x", -2.624014f, "y", -0.8937265f, "easetype", iTween.EaseType.easeOutBounce));
 		yield return new WaitForSeconds (0.3f);
-		Scalebuttoneffect (GameObject.Find ("Bowl1").gameObject);
-		drag (GameObject.Find ("Bowl1").gameObject);
+		Scalebuttoneffect (GameObject.Find ("Bowl1"));
+		drag (GameObject.Find ("Bowl1"));
 	}
 	
 	public void Scalebuttoneffect(GameObject Givenobject)

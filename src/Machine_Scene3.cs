@@ -33,7 +33,7 @@ public class Machine_Scene3 : MonoBehaviour
 	/// </summary>
 	IEnumerator machine_bn1 ()
 	{
-		Scalebuttoneffectdestroy (GameObject.Find ("Machine_Button1").gameObject);
+		Scalebuttoneffectdestroy (GameObject.Find ("Machine_Button1"));
 		GameObject.Find ("Machine_Button1").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("Machine_Button1").GetComponent<Rotstion> ().enabled = true;
 		yield return new WaitForSeconds (1.5f);
@@ -61,7 +61,7 @@ public class Machine_Scene3 : MonoBehaviour
 	/// </summary>
 	IEnumerator machine_btn2 ()
 	{
-		Scalebuttoneffectdestroy (GameObject.Find ("Machine_Button1").gameObject);
+		Scalebuttoneffectdestroy (GameObject.Find ("Machine_Button1"));
 		GameObject.Find ("Machine_Button1").GetComponent<tk2dButton> ().enabled = true;
 		GameObject.Find ("Machine_Button1").GetComponent<Rotstion> ().enabled = true;
 		yield return new WaitForSeconds (1.5f);

@@ -10,8 +10,7 @@ public class Rotstion : MonoBehaviour {
 
 		// Starts at the negative end so the ping-pong swings symmetrically about the original
 		// angle.
-		float x = rotationvalue * -1f;
-		gameObject.transform.Rotate(new Vector3(0f, 0f, x));
+		gameObject.transform.Rotate(new Vector3(0f, 0f, -rotationvalue));
 		iTween.RotateTo(gameObject, iTween.Hash("z", gameObject.transform.eulerAngles.z + 2f * rotationvalue,"time",time,"looptype","pingpong","easetype",iTween.EaseType.linear));
 		
 	}

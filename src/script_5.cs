@@ -50,7 +50,7 @@ public class script_5 : MonoBehaviour
 		GameObject.Find("spray_sound").GetComponent <AudioSource>().Play();
 		yield return new WaitForSeconds(2);
 		
-		//scaleze up
+		//scale up
 		iTween.ScaleTo(GameObject.Find("shaving_layer"),iTween.Hash("x",1,"y",1,"islocal",true,"time",1f,"easetype",iTween.EaseType.linear));
 		GameObject.Find("shaving_particle").GetComponent <ParticleSystem>().Stop();
 		GameObject.Find("spray_sound").GetComponent <AudioSource>().Stop();
@@ -120,7 +120,7 @@ public class script_5 : MonoBehaviour
 		GameObject.Find("paste_particle").GetComponent <ParticleSystem>().Play();
 		yield return new WaitForSeconds(1);
 		
-		//scaleze up
+		//scale up
 		iTween.ScaleTo(GameObject.Find("paste_layer"),iTween.Hash("x",1,"y",1,"time",3f,"easetype",iTween.EaseType.linear));
 		
 		yield return new WaitForSeconds(2);
