@@ -10,16 +10,16 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 	/// Counts finished color puffs; each handler adds one after its particles stop, so the count
 	/// reaches 5 only after the last puff ends.
 	/// </summary>
-	int a = 0;	
-	bool helper = false;
+	int colors_done = 0;	
+	bool button_unlocked = false;
 		
 		
 		void Update () {
-			// helper makes this fire once; without it a new ScaleBtnEffect would be added every
-			// frame while a stays 5.
-			if(helper==false && a == 5)
+			// button_unlocked makes this fire once; without it a new ScaleBtnEffect would be
+			// added every frame while colors_done stays 5.
+			if(button_unlocked==false && colors_done == 5)
 			{
-				helper = true;
+				button_unlocked = true;
 				Scalebuttoneffect(GameObject.Find("Machine_Button1"));
 				GameObject.Find ("Machine_Button1").GetComponent<tk2dButton> ().enabled = true;
 			}
@@ -48,7 +48,7 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 		GameObject.Find ("Color1_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color1_Particle").GetComponent <ParticleSystem>().Stop ();
-		a++;
+		colors_done++;
 	}
 	IEnumerator color_btn2()
 	{
@@ -57,7 +57,7 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 		GameObject.Find ("Color2_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color2_Particle").GetComponent <ParticleSystem>().Stop ();
-		a++;
+		colors_done++;
 	}
 	IEnumerator color_btn3()
 	{
@@ -66,7 +66,7 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 		GameObject.Find ("Color3_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color3_Particle").GetComponent <ParticleSystem>().Stop ();
-		a++;
+		colors_done++;
 	}
 	IEnumerator color_btn4()
 	{
@@ -75,7 +75,7 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 		GameObject.Find ("Color4_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color4_Particle").GetComponent <ParticleSystem>().Stop ();
-		a++;
+		colors_done++;
 	}
 	IEnumerator color_btn5()
 	{
@@ -84,7 +84,7 @@ public class Machine_Scene_2_1 : MonoBehaviour {
 		GameObject.Find ("Color5_Particle").GetComponent <ParticleSystem>().Play ();
 		yield return new WaitForSeconds (1.5f);
 		GameObject.Find ("Color5_Particle").GetComponent <ParticleSystem>().Stop ();
-		a++;
+		colors_done++;
 	}
 	IEnumerator machine_bn1()
 	{

@@ -10,7 +10,7 @@ public class script_4 : MonoBehaviour {
 	Vector3 lastPos;
 	public Transform obj;
 	float threshold;
-	bool flag = false;
+	bool powder_faded = false;
 	// Use this for initialization
 	void Start ()
 	{
@@ -95,7 +95,7 @@ public class script_4 : MonoBehaviour {
 	{
 
 		Debug.Log ("function calling");
-		if (flag == false) {
+		if (powder_faded == false) {
 						// threshold is never assigned, so it stays 0 and any horizontal movement
 						// counts as a stroke.
 						Vector3 deltaPos = obj.position - lastPos;
@@ -113,10 +113,11 @@ public class script_4 : MonoBehaviour {
 						}
 				}
 		if (GameObject.Find ("mix_powder").GetComponent<SpriteRenderer> ().color.a < 0.1f) {
-						flag=true ;
+						powder_faded=true ;
 				}
-		// flag never clears, so every later call also starts next() again and reloads scene 4.
-		if(flag==true)
+		// powder_faded never clears, so every later call also starts next() again and reloads
+		// scene 4.
+		if(powder_faded==true)
 		{
 			iTween.MoveTo (GameObject.Find ("spoon"), iTween.Hash ("X", 10f, "time", 0.2f, "easetype", iTween.EaseType.linear));
 			Debug.Log ("scene_end");
